@@ -87,3 +87,27 @@ internal struct FixedIntD
         *(int*)c = *(int*)s;
     }
 }
+
+[NativeCppClass, MiscellaneousBits(64), StructLayout(LayoutKind.Sequential, Size = 4), DebugInfoInPDB]
+internal struct HKEY__
+{
+}
+
+/// <summary>
+/// The module's global functions.
+/// </summary>
+internal static class Module1
+{
+    [DllImport("advapi32.dll")]
+    public static extern unsafe int RegCloseKey(HKEY__* hKey);
+
+    public static unsafe void ve(QString* c, QString* s)
+    {
+        *(int*)c = *(int*)s;
+    }
+
+    public static unsafe void vf(QString* c)
+    {
+        *(int*)c = 0;
+    }
+}
