@@ -15,13 +15,13 @@ internal struct QString
     [SpecialName]
     public static unsafe void CopyFrom(QString* c, QString* s)
     {
-        Module1.ve(c, s);
+        Module1.CopyQString(c, s);
     }
 
     [SpecialName]
     public static unsafe void Release(QString* c)
     {
-        Module1.vf(c);
+        Module1.ReleaseQString(c);
     }
 }
 
@@ -101,12 +101,12 @@ internal static class Module1
     [DllImport("advapi32.dll")]
     public static extern unsafe int RegCloseKey(HKEY__* hKey);
 
-    public static unsafe void ve(QString* c, QString* s)
+    public static unsafe void CopyQString(QString* c, QString* s)
     {
         *(int*)c = *(int*)s;
     }
 
-    public static unsafe void vf(QString* c)
+    public static unsafe void ReleaseQString(QString* c)
     {
         *(int*)c = 0;
     }
